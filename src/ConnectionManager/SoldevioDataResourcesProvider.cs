@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Resources;
 using System.Reflection;
+using System.Globalization;
 using Soldevio;
 using Soldevio.Data;
 
@@ -27,8 +28,11 @@ namespace ConnectionManager
                 // "ru" uses the base resource name; every other language appends "_lang", for
                 // example "en" gives "...LocalizedStrings_en".
                 string dataPostfix = lang != "ru" ? "_" + lang : String.Empty;
-                return new ResourceManager("Soldevio.Data.Resources.LocalizedStrings" + dataPostfix,
+                var resManager = new ResourceManager("Soldevio.Data.Resources.LocalizedStrings" + dataPostfix,
                 Assembly.Load("Soldevio.Data"));
+                // Loaded here, so that a language with no resource fails now rather than at lookup.
+                resManager.GetResourceSet(CultureInfo.InvariantCulture, true, true);
+                return resManager;
             }
             catch
             {

@@ -116,7 +116,7 @@ namespace Soldevio.PTA2
 
             // The check runs before either path, so while offline no username is saved and no
             // external dialog opens.
-            if (!SupportTools.CheckForInternetConnection("http://clients3.google.com/generate_204"))
+            if (!SupportTools.CheckForInternetConnection(Settings.Default.TRRU_InternetCheckUrl))
             {
                 ShowErrorMessage(Localizer.LocalizeString("ErrorNoInternet"));
                 return;

@@ -1,0 +1,8 @@
+namespace ConnectionManager
+{
+    public enum GrantType
+    {
+        Password,
+        RefreshToken
+    }
+}

@@ -1,0 +1,10 @@
+namespace Soldevio.PTA2
+{
+    public enum AuthorizationMethod
+    {
+        Password,
+        VKontakte,
+        Facebook,
+        Google
+    }
+}
