@@ -7,7 +7,7 @@ namespace System
     /// </summary>
     public class PictureButton : PictureBox
     {
-        readonly ToolTip toolTip = new ToolTip();
+        readonly ToolTip toolTip = new ToolTip { ShowAlways = true };
 
         public string TooltipText
         {
