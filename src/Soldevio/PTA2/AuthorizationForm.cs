@@ -138,13 +138,14 @@ namespace Soldevio.PTA2
             }
             else
             {
-                var externalAuthForm = new ExternalAuthForm(CurrentAuthorizationMethod);
-                if (externalAuthForm.ShowDialog() == DialogResult.OK) {
-                    UsernameOrToken = externalAuthForm.AccessToken;
-                    DialogResult = DialogResult.OK;
-                    Close();
-                } else {
-                    ShowErrorMessage(Localizer.LocalizeString("ErrorSocialAuthFailed"));
+                using (var externalAuthForm = new ExternalAuthForm(CurrentAuthorizationMethod)) {
+                    if (externalAuthForm.ShowDialog() == DialogResult.OK) {
+                        UsernameOrToken = externalAuthForm.AccessToken;
+                        DialogResult = DialogResult.OK;
+                        Close();
+                    } else {
+                        ShowErrorMessage(Localizer.LocalizeString("ErrorSocialAuthFailed"));
+                    }
                 }
             }
         }
