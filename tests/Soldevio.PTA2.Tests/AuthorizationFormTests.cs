@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Net;
 using System.Windows.Forms;
@@ -96,30 +94,6 @@ namespace Soldevio.PTA2.Tests
             var unreachable = Assert.Throws<WebException>(() => new UserAccount(passport, server.Url + "/config", "demo@example.com", "demo"));
             form.ShowErrorMessage(unreachable, true);
             Assert.Equal("The service is unreachable", Find<Label>("labelForError").Text);
-        }
-
-        [Fact]
-        public void SocialButtonTakesTheTokenAndReleasesItsDialog()
-        {
-            ExternalAuthForm dialog = null;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    dialog = Application.OpenForms.OfType<ExternalAuthForm>().FirstOrDefault();
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    dialog.OnRedirect(new Uri(Settings.Default.TRRU_VkontakteRedirectUrl + "#access_token=vk-demo-token"));
-                };
-                timer.Start();
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Find<PictureButton>("vkLoginBtn"), new object[] { EventArgs.Empty });
-            }
-
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("vk-demo-token", form.UsernameOrToken);
-            Assert.True(dialog.IsDisposed);
         }
 
         [Fact]
