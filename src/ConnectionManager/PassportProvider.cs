@@ -119,9 +119,8 @@ namespace ConnectionManager
             respStream.Seek(0, SeekOrigin.Begin);
 
             var serializer = new DataContractJsonSerializer(typeof(GetTokenResult));
-            var o = serializer.ReadObject(respStream);
             // Yields null rather than throwing if the reply deserializes to another type.
-            return o as GetTokenResult;
+            return serializer.ReadObject(respStream) as GetTokenResult;
         }
     }
 }
