@@ -55,7 +55,7 @@ namespace ConnectionManager
                 if(_ticket != value)
                 {
                     _ticket = value;
-                    _ticketUpdated?.Invoke(GetRefreshToken);
+                    _ticketUpdated?.Invoke(EncodedRefreshToken);
                 }
             }
         }
@@ -66,7 +66,7 @@ namespace ConnectionManager
         {
             add {
                 _ticketUpdated += value;
-                _ticketUpdated(GetRefreshToken); // по подписке также отсылаем актуальный токен
+                _ticketUpdated(EncodedRefreshToken); // по подписке также отсылаем актуальный токен
             }
             remove {
                 _ticketUpdated -= value;
@@ -82,7 +82,7 @@ namespace ConnectionManager
         /// Yields the encrypted refresh token, or an empty string when signed out, so subscribers
         /// can store it as is.
         /// </summary>
-        String GetRefreshToken
+        String EncodedRefreshToken
         {
             get
             {
